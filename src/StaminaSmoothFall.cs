@@ -10,6 +10,7 @@ public partial class StaminaSmoothFall : BaseUnityPlugin
     /// </summary>
     bool isFalling = false;
     float fallStartTime = 0f;
+    Character local;
 
     void Update()
     {
